@@ -6,7 +6,7 @@ using System.Data;
 
 namespace TASK
 {
-    public class FileRead
+    public partial class FileRead
     {
         static TrapData trap;          //DataStructファイルを結び付け
         static string filename;             //FileSelectでstatic化
@@ -108,9 +108,7 @@ namespace TASK
                             Option.now_target = "Gen3";
                             break;
                         default:
-                            MessageBox.Show($"対応機種ではありません。\r\nこのソフトの対応機種は{Properties.Settings.Default.target_machines}です。",
-                                                "警告");
-                            break;
+                            return FilereadJWEF;
 
                     }
 
@@ -234,7 +232,7 @@ namespace TASK
                             //バーコード格納
                             if (bar_code_size != 0)
                             {
-                                BarcodeGAS b = new BarcodeGAS();      // バーコードデータ
+                                BarcodeJWEF b = new BarcodeJWEF();      // バーコードデータ
                                 // Barcode data starts at byte 56. Half of bar_code_size is passed,
                                 // so a 24-digit code is read from 12 bytes.
                                 trap = b.BarcodeDist(trap, trapChargeDataBuffer, 56

@@ -4,7 +4,7 @@ namespace TASK
     /// Orders the ring-buffered error and fusion records oldest first, keeping only entries marked
     /// available.
     /// </summary>
-    class Sort
+    partial class Sort
     {
         private static TrapData trap;
         private TrapData sort;

@@ -20,9 +20,9 @@ namespace TASK
         TrapData trap;
         bool trapread;
 
-        internal FusionChartGAS fusionchart = new FusionChartGAS();
+        internal FusionChartJWEF fusionchart = new FusionChartJWEF();
         internal ErrorChart errorchart = new ErrorChart();
-        internal FusionChartDetailGAS[] extradetail = new FusionChartDetailGAS[5];
+        internal FusionChartDetailJWEF[] extradetail = new FusionChartDetailJWEF[5];
 
 
         // 
@@ -348,7 +348,7 @@ namespace TASK
             if (!Option.fusionopen)
             {
 
-                fusionchart = new FusionChartGAS(trap);
+                fusionchart = new FusionChartJWEF(trap);
 
                 fusionchart.Location = new Point(Location.X, Location.Y + 78);
 
@@ -369,7 +369,7 @@ namespace TASK
         //
         private void ToolStripButton2_Click(object sender, EventArgs e)
         {
-            using (var csvform = new DattoCSVGAS(trap))
+            using (var csvform = new DattoCSVJWEF(trap))
             {
                 csvform.ShowDialog();
 
@@ -620,7 +620,7 @@ namespace TASK
             if (auto_excel)
             {
                 //Excel変換処理
-                using (var csvform = new DattoCSVGAS(trap))
+                using (var csvform = new DattoCSVJWEF(trap))
                 {
                     csvform.ShowDialog();
                     TrapData result = csvform.csvtrap;
@@ -660,7 +660,7 @@ namespace TASK
                         case DialogResult.No:
                             Option.fusionopen = true;
 
-                            fusionchart = new FusionChartGAS(trap);
+                            fusionchart = new FusionChartJWEF(trap);
 
                             fusionchart.Location = new Point(Location.X, Location.Y + 78);
 
@@ -683,7 +683,7 @@ namespace TASK
             if (!Option.fusionopen)
             {
 
-                fusionchart = new FusionChartGAS(trap);
+                fusionchart = new FusionChartJWEF(trap);
 
                 fusionchart.Location = new Point(Location.X, Location.Y + 78);
 
@@ -738,7 +738,7 @@ namespace TASK
             {
                 if (!extraopen[i])
                 {
-                    extradetail[i] = new FusionChartDetailGAS();
+                    extradetail[i] = new FusionChartDetailJWEF();
                     extradetail[i].ExtraDetail(detail_fusion, detail_index, i);
                     // Each window is offset by 50 pixels by its slot so that open windows do not
                     // fully cover each other.

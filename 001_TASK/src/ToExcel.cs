@@ -6,7 +6,7 @@ namespace TASK {
     /// Writes fusion history records to a new Excel workbook through late-bound COM, saves it under
     /// savefilename and leaves Excel open and visible for the user.
     /// </summary>
-    class ToExcel {
+    partial class ToExcel {
         /// <summary>
         /// These are the SaveAs file format codes: 51 writes the xlsx format and -4143 writes the
         /// xls format.

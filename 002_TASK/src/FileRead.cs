@@ -10,26 +10,13 @@ namespace TASK
     /// Reads one fusion-welding history log into a TrapData. The target object and file name are
     /// static, so a second instance replaces both for every instance.
     /// </summary>
-    public class FileRead
+    public partial class FileRead
     {
-        static TrapData trap;
-        static string filename = null;
-
-        /// <summary>
-        /// The given TrapData is filled in place and also returned by Fileread. Fields already set
-        /// on it, such as edata_cnt2, are added to rather than reset.
-        /// </summary>
-        public FileRead(TrapData main,string f_name)
-        {
-             trap = main;
-             filename = f_name;
-        }
-
         /// <summary>
         /// Each get opens and reads the file again. Problems are shown as message boxes and never
         /// thrown, so callers always get the object back, possibly only partly filled.
         /// </summary>
-        public TrapData Fileread
+        public TrapData FilereadJWEF
         {
             get
             {
@@ -138,7 +125,7 @@ namespace TASK
                         case "SN"://追加 2013/5/16 F700用
                             Option.now_target = "JWEF_Gen3";
                             // For these models the header counts are replaced with fixed ones, and
-                            // dattype 3 routes fusion records to WorkG3 further down.
+                            // dattype 3 selects Work's type 3 record layout further down.
                             trap.ba_data.edata_cnt1 = 8192;   //暫定的にマスタからデータを読んでいるから固定の値を入れる。                                                    
                             trap.ba_data.ddata_cnt1 = 3500;     //暫定的にマスタからデータを読んでいるから固定の値を入れる。                                                  
                             trap.ba_data.dattype = 3; //脱落防止
@@ -240,14 +227,10 @@ namespace TASK
                             continue;
                         }
 
-                        WorkdataJWEF word = new WorkdataJWEF();
+                        WorkdataGAS word = new WorkdataGAS();
 
-                        // WorkG3 is used only for the models that set dattype to 3. Every other
-                        // model goes to Work.
-                        if (trap.ba_data.dattype == 3)
-                            trap = word.WorkG3(trap, f1, i); //追加 ユーザ入力を一旦固定
-                        else
-                            trap = word.Work(trap, f1, i);
+                        // Work decodes the dattype 3 layout for the models that set it.
+                        trap = word.Work(trap, f1, i);
 
                         int barcode_length = 0; //変更
                         // Byte 71 selects the barcode kind and its digit count. Any unlisted value

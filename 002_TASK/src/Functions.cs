@@ -58,6 +58,12 @@ namespace TASK
 			return string.Join("", rr);
 		}
 
+		//機種名2文字とBCD2バイトの番号から製造番号を作る（例 "SE" + "1234"）
+		public string Ser_GET(byte[] buffer, int pos)
+		{
+			return System.Text.Encoding.ASCII.GetString(buffer, pos, 2) + BCDString(buffer, pos + 2, 2, 0);
+		}
+
 		public byte[] BCDByte(byte[] bcd, int sta, int len)
 		{
 			byte[] ret = new byte[len * 2];

@@ -101,7 +101,7 @@ namespace TASK
 
 		private void button2_Click(object sender, EventArgs e)
 		{
-			using (FusionOptionJWEF FO = new FusionOptionJWEF(trap.ba_data.serial_number))
+			using (FusionOptionGAS FO = new FusionOptionGAS(trap.ba_data.serial_number))
 			{
 				if (FO.ShowDialog() == DialogResult.Cancel)
 					return;
@@ -382,7 +382,7 @@ namespace TASK
 							lvitem.SubItems.Add(String.Format("{0,5:0.0} V", fusion[i].max_output_volt / 10f));
 							break;
 						case "最低出力電圧":
-							lvitem.SubItems.Add(String.Format("{0,5:0.0} V", fusion[i].max_output_volt / 10f));
+							lvitem.SubItems.Add(String.Format("{0,5:0.0} V", fusion[i].min_output_volt / 10f));
 							break;
 						case "最高出力電流":
 							lvitem.SubItems.Add(String.Format("{0,4:0.00} A", fusion[i].max_amp / 100f));

@@ -4,15 +4,8 @@ namespace TASK
 	/// Reorders a circular log into oldest-first order; each ring is walked once from its oldest
 	/// slot, wrapping at the ring size (cnt1), and kept entries are renumbered from zero.
 	/// </summary>
-	class Sort
+	partial class Sort
 	{
-		static TrapData trap;
-		TrapData sort;
-		public Sort(TrapData main)
-		{
-			trap = main;
-		}
-
 		public TrapData firstsort
 		{
 			get

@@ -6,7 +6,7 @@ namespace TASK
 	/// Builds the cell text for a spreadsheet export of fusion records, plus one cell number format
 	/// per column. The excel_num setting chooses between unit-suffixed text and bare numbers.
 	/// </summary>
-	internal class ToExcel
+	internal partial class ToExcel
 	{
 		/// <summary>
 		/// Convenience overload for callers that only need the cell text; the per-column formats

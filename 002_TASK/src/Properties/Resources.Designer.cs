@@ -63,5 +63,23 @@ namespace TASK.Properties
                 return ((System.Drawing.Icon)(obj));
             }
         }
+
+        internal static System.Drawing.Icon GEFicon
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("GEFicon", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        internal static System.Drawing.Icon EFCicon
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("EFCicon", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
     }
 }

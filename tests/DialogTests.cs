@@ -1,0 +1,186 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.CSharp;
+using Xunit;
+using Settings = TASK.Properties.Settings;
+
+namespace TASK.Tests
+{
+    /// <summary>
+    /// The dialogs of the main window, driven through their own buttons.
+    /// </summary>
+    public class DialogTests
+    {
+        [Fact]
+        public void MainWindowTitleNamesTheTargetSetting()
+        {
+            using (TASK_MAIN main = UI.Main())
+            {
+                Assert.Equal("Trace Ability Service Kit for MEF , JWEF , BEF Ver.2", main.Text);
+            }
+        }
+
+        [Fact]
+        public void FolderOptionSavesTheFoldersOnOkOnly()
+        {
+            using (TASK_MAIN main = UI.Main())
+            {
+                string dat = Settings.Default.dat_folder;
+                ToolStripItem button = ((ToolStrip)main.Controls["toolStrip1"]).Items["オプションボタン"];
+                foreach (string close in new[] { "button_Cancel", "button_OK" })
+                {
+                    UI.WhenShown<FolderOption>(f =>
+                    {
+                        UI.Control<TextBox>(f, "textBox_Dat").Text = "/data/dat";
+                        UI.Control<TextBox>(f, "textBox_Csv").Text = "/data/csv";
+                        UI.Click(f, close);
+                    });
+                    button.PerformClick();
+                    if (close == "button_Cancel")
+                        Assert.Equal(dat, Settings.Default.dat_folder);
+                }
+                Assert.Equal("/data/dat", Settings.Default.dat_folder);
+                Assert.Equal("/data/csv", Settings.Default.csv_folder);
+            }
+        }
+
+        static void Type(TASK_MAIN main, string keys)
+        {
+            foreach (char key in keys)
+                Private.Call(main, "OnKeyPress", new KeyPressEventArgs(key));
+        }
+
+        [Fact]
+        public void DebugOptionSavesModeAndTargetOnOkAndTheCableOnItsOwnDialog()
+        {
+            using (TASK_MAIN main = UI.Main())
+            {
+                UI.WhenShown<DebugOption>(d =>
+                {
+                    UI.Control<CheckBox>(d, "checkBox_Debug").Checked = true;
+                    UI.Control<TextBox>(d, "textBox_Target").Text = "GEF";
+                    UI.Click(d, "button_Cancel");
+                });
+                Type(main, "Debug+");
+                Assert.Equal("normal", Settings.Default.mode);
+                Assert.Equal("MEF , JWEF , BEF", Settings.Default.target);
+
+                UI.WhenShown<DebugOption>(d =>
+                {
+                    UI.Control<CheckBox>(d, "checkBox_Debug").Checked = true;
+                    UI.Control<TextBox>(d, "textBox_Target").Text = "GEF";
+                    UI.Click(d, "button_OK");
+                });
+                Type(main, "Debug+");
+                Assert.Equal("debug", Settings.Default.mode);
+                Assert.True(Option.debugmode);
+                Assert.Equal("GEF", Settings.Default.target);
+                Assert.Equal("Trace Ability Service Kit for GEF", main.Text);
+
+                Settings.Default.rexusb = true;
+                Option.rexusb = true;
+                UI.WhenShown<DebugOption>(d =>
+                {
+                    UI.Control<CheckBox>(d, "checkBox_Rexusb").Checked = false;
+                    UI.Click(d, "button_OK");
+                });
+                Type(main, "cable+");
+                Assert.False(Settings.Default.rexusb);
+                Assert.False(Option.rexusb);
+                Option.debugmode = false;
+            }
+        }
+
+        [Fact]
+        public void UpdateDownloadsExtractsAndStartsTheSetup()
+        {
+            string source = Temp.Folder();
+            string setup = Path.Combine(source, "setup.exe");
+            CompilerResults built = new CSharpCodeProvider().CompileAssemblyFromSource(
+                new CompilerParameters { GenerateExecutable = true, OutputAssembly = setup },
+                "class Setup { static void Main() { System.IO.File.WriteAllText(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, \"started.txt\"), \"\"); } }");
+            Assert.Empty(built.Errors);
+            string zip = Path.Combine(source, "TASKSETUP.zip");
+            using (var archive = new Ionic.Zip.ZipFile())
+            {
+                archive.AddFile(setup, "");
+                archive.Save(zip);
+            }
+            var table = new DataTable("TASKVER");
+            foreach (string column in new[] { "Name", "Maj", "Min", "Bui", "Url" })
+                table.Columns.Add(column);
+            DataRow row = table.Rows.Add("GEF", "2", "1", "0", new Uri(zip).AbsoluteUri);
+            string folder = Path.GetTempPath() + "TASKVERUP";
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+
+            UI.WhenShown<Update>(u => UI.Click(u, "button_OK"));
+            using (var update = new Update(row))
+            {
+                Assert.Equal(DialogResult.OK, update.ShowDialog());
+            }
+
+            Assert.True(File.Exists(Path.Combine(folder, "setup.exe")));
+            string started = Path.Combine(folder, "started.txt");
+            for (int wait = 0; wait < 100 && !File.Exists(started); wait++)
+                Thread.Sleep(100);
+            Assert.True(File.Exists(started));
+        }
+
+        [Fact]
+        public void BasicDataButtonsOpenTheErrorListOrTheFusionList()
+        {
+            using (TASK_MAIN main = UI.Main())
+            {
+                Option.datfilename = FileReadTests.Mef2File().Save();
+                UI.WhenShown<Basic_Data>(b => UI.Click(b, "button_Error"));
+                Private.Set(main, "serialopenflag", true);
+                Private.Call(main, "Fileread");
+                Assert.True(main.errorchart.Visible);
+                Assert.Equal(2, UI.Control<ListView>(main.errorchart, "listView_Error").Items.Count);
+                main.errorchart.Close();
+
+                UI.WhenShown<Basic_Data>(b => UI.Click(b, "button_Fusion"));
+                Private.Set(main, "serialopenflag", true);
+                Private.Call(main, "Fileread");
+                Assert.True(main.fusionchart.Visible);
+                Assert.Equal(2, main.fusionchart.listView1.Items.Count);
+                main.fusionchart.Close();
+            }
+        }
+
+        [Fact]
+        public void SerialReceiveSavesTheOldProtocolTransferAsADatFile()
+        {
+            Settings.Default.dat_folder = Temp.Folder();
+            var header = new byte[32];
+            header[0] = (byte)'s';
+            header[1] = (byte)'M';
+            header[2] = (byte)'A';
+            header[3] = 0x56;
+            header[4] = 0x78;
+            var errors = new byte[256 * 8];
+            errors[6] = 0xAA;
+            var fusions = Enumerable.Range(0, 2 * 128).Select(i => (byte)(i % 128 == 126 ? 0xAA : 0x24)).ToArray();
+            byte[] sent = header.Concat(errors).Concat(fusions).Concat(new byte[] { 0x0D }).ToArray();
+
+            using (var serial = new SerialRead())
+            {
+                UI.Control<ProgressBar>(serial, "progressBar2").Maximum = 256;
+                UI.Control<ProgressBar>(serial, "progressBar3").Maximum = 1000;
+                Private.Set(serial, "step_count", 1);
+                // the port's handler hands on each chunk as it arrives
+                Private.Call(serial, "Receive", sent.Take(1000).ToArray());
+                Private.Call(serial, "Receive", sent.Skip(1000).ToArray());
+            }
+
+            Assert.Equal(Path.Combine(Settings.Default.dat_folder, DateTime.Now.ToString("yyyyMMdd") + "MA5678.dat"), Option.datfilename.Replace('\\', '/'));
+            Assert.Equal(sent.Take(sent.Length - 1).Concat(new byte[] { 0x0D, 0x0A, 0xFF, 0xFF }), File.ReadAllBytes(Option.datfilename));
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Text;
+using Xunit;
+
+namespace TASK.Tests
+{
+    public class ExportTests
+    {
+        static readonly string[] Header = { "No.", "作業日・時刻", "抵抗測定値", "抵抗設定値", "作業結果" };
+
+        static string[] WriteCsv(bool numbers)
+        {
+            Properties.Settings.Default.excel_num = numbers;
+            TrapData trap = new Sort(FileReadTests.Mef2File().Read()).Firstsort;
+            string path = Path.Combine(Temp.Folder(), "out.csv");
+
+            new ToCSV().FusionToCSV(trap.fu_data, Header, path);
+
+            return File.ReadAllLines(path, Encoding.GetEncoding("shift_jis"));
+        }
+
+        [Fact]
+        public void CsvInTextModeKeepsTheUnits()
+        {
+            Assert.Equal(new[]
+            {
+                "No.,作業日・時刻,抵抗測定値,抵抗設定値,作業結果",
+                "1,2024/06/30 17:10,12.34 Ω,1.25Ω, 継手が断線しました",
+                "2,2024/06/30 17:20, 5.67 Ω,1.25Ω, 継手が断線しました",
+            }, WriteCsv(false));
+        }
+
+        [Fact]
+        public void CsvInNumberModeWritesBareNumbers()
+        {
+            Assert.Equal("1,2024/06/30 17:10,12.34,1.25, 継手が断線しました", WriteCsv(true)[1]);
+        }
+
+        [Fact]
+        public void VersionCheckReturnsTheRowOfANewerBuildOnly()
+        {
+            string newer = Path.Combine(Temp.Folder(), "TASKVER.xml");
+            File.WriteAllText(newer, "<TASKVERS><TASKVER><Name>GEF</Name><Maj>2</Maj><Min>0</Min><Bui>1</Bui><Url>file:///x.zip</Url></TASKVER></TASKVERS>");
+            string running = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/update/TASKVER.xml"));
+
+            Properties.Settings.Default.update_url = new Uri(newer).AbsoluteUri;
+            DataRow row = new Functions().InternetVersionCheck("GEF");
+            Properties.Settings.Default.update_url = new Uri(running).AbsoluteUri;
+
+            Assert.Equal("1", row["Bui"]);
+            Assert.Null(new Functions().InternetVersionCheck("GEF"));
+        }
+    }
+}
