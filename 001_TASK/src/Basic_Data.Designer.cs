@@ -27,13 +27,13 @@ namespace TASK
             this.label_Data.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.label_Data.Location = new System.Drawing.Point(12, 12);
             this.label_Data.Name = "label_Data";
-            this.label_Data.Size = new System.Drawing.Size(250, 130);
+            this.label_Data.Size = new System.Drawing.Size(250, 160);
             this.label_Data.TabIndex = 0;
             // 
             // button_Error
             // 
             this.button_Error.DialogResult = System.Windows.Forms.DialogResult.Yes;
-            this.button_Error.Location = new System.Drawing.Point(14, 166);
+            this.button_Error.Location = new System.Drawing.Point(14, 186);
             this.button_Error.Name = "button_Error";
             this.button_Error.Size = new System.Drawing.Size(85, 23);
             this.button_Error.TabIndex = 1;
@@ -43,7 +43,7 @@ namespace TASK
             // button_Fusion
             // 
             this.button_Fusion.DialogResult = System.Windows.Forms.DialogResult.No;
-            this.button_Fusion.Location = new System.Drawing.Point(105, 166);
+            this.button_Fusion.Location = new System.Drawing.Point(105, 186);
             this.button_Fusion.Name = "button_Fusion";
             this.button_Fusion.Size = new System.Drawing.Size(85, 23);
             this.button_Fusion.TabIndex = 2;
@@ -53,7 +53,7 @@ namespace TASK
             // button_Close
             // 
             this.button_Close.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.button_Close.Location = new System.Drawing.Point(196, 166);
+            this.button_Close.Location = new System.Drawing.Point(196, 186);
             this.button_Close.Name = "button_Close";
             this.button_Close.Size = new System.Drawing.Size(85, 23);
             this.button_Close.TabIndex = 3;
@@ -65,7 +65,7 @@ namespace TASK
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.CancelButton = this.button_Close;
-            this.ClientSize = new System.Drawing.Size(296, 201);
+            this.ClientSize = new System.Drawing.Size(296, 221);
             this.Controls.Add(this.button_Close);
             this.Controls.Add(this.button_Fusion);
             this.Controls.Add(this.button_Error);

@@ -49,7 +49,7 @@ namespace TASK
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-			this.ClientSize = new System.Drawing.Size(494, 690);
+			this.ClientSize = new System.Drawing.Size(494, 720);
 			this.Controls.Add(this.listView1);
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
