@@ -19,9 +19,9 @@ namespace TASK.Tests
         [Fact]
         public void MainWindowTitleNamesTheTargetSetting()
         {
-            using (TASK_MAIN main = UI.Main())
+            using (TASK_MAIN main = UI.Main("JWEF"))
             {
-                Assert.Equal("Trace Ability Service Kit for MEF , JWEF , BEF Ver.2", main.Text);
+                Assert.Equal("Trace Ability Service Kit for JWEF Ver.2", main.Text);
             }
         }
 

@@ -85,13 +85,13 @@ namespace TASK.Tests
     static class UI
     {
         /// <summary>
-        /// The main window as it starts, with its folders in a temporary place and the default target.
+        /// The main window as it starts, with its folders in a temporary place.
         /// </summary>
-        public static TASK_MAIN Main()
+        public static TASK_MAIN Main(string target = "MEF , JWEF , BEF")
         {
             Properties.Settings.Default.dat_folder = Temp.Folder();
             Properties.Settings.Default.csv_folder = Temp.Folder();
-            Properties.Settings.Default.target = "MEF , JWEF , BEF";
+            Properties.Settings.Default.target = target;
             Properties.Settings.Default.mode = "normal";
             return new TASK_MAIN();
         }

@@ -108,6 +108,7 @@ namespace TASK
                             Option.now_target = "Gen3";
                             break;
                         default:
+                            // ここに無い機種はJWEF・MEF側の読み込み（未対応機種の警告もそちら）
                             return FilereadJWEF;
 
                     }
