@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace TASK.Tests
@@ -36,6 +37,34 @@ namespace TASK.Tests
         public void CsvInNumberModeWritesBareNumbers()
         {
             Assert.Equal("1,2024/06/30 17:10,12.34,1.25, 継手が断線しました", WriteCsv(true)[1]);
+        }
+
+        [Fact]
+        public void ConversionDialogWritesTheCheckedColumnsDebugOnesIncluded()
+        {
+            Properties.Settings.Default.csv_folder = Temp.Folder();
+            Properties.Settings.Default.csv_change = true;
+            Properties.Settings.Default.xls_change = false;
+            Properties.Settings.Default.excel_num = false;
+            Properties.Settings.Default.dattocsv_list = null;
+            TrapData trap = new Sort(FileReadTests.Mef2File().Read()).Firstsort;
+
+            UI.WhenShown<DattoCSVJWEF>(dialog =>
+            {
+                var debug = UI.Control<CheckedListBox>(dialog, "checkedListBox1");
+                debug.SetItemChecked(debug.Items.IndexOf("抵抗短絡率"), true);
+                UI.WhenShown<Form>(done => done.Close(), done => done.Text == "変換終了");
+                UI.Click(dialog, "button_OK");
+                dialog.Close();
+            }, dialog => UI.Control<TextBox>(dialog, "textBox_Dest").Text != "");
+            using (var dialog = new DattoCSVJWEF(trap))
+            {
+                dialog.ShowDialog();
+            }
+
+            string[] lines = File.ReadAllLines(Path.Combine(Properties.Settings.Default.csv_folder, "history.csv"), Encoding.GetEncoding("shift_jis"));
+            Assert.EndsWith(",TR40,TR26,抵抗短絡率,スクレープ確認,清掃確認,クランプ確認,全バーコード表示", lines[0]);
+            Assert.EndsWith(",00.00,,,0 ％,○,○,○,123456780633900125065000", lines[1]);
         }
 
         [Fact]

@@ -97,15 +97,15 @@ namespace TASK.Tests
         }
 
         /// <summary>
-        /// Runs act on the first open form of type T once it is shown; the modal loop of the
-        /// dialog that the code under test opens runs the timer.
+        /// Runs act on the first open form of type T once it is shown (and ready, where given); the
+        /// modal loop of the dialog that the code under test opens runs the timer.
         /// </summary>
-        public static void WhenShown<T>(Action<T> act) where T : Form
+        public static void WhenShown<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (ready == null || ready(f)));
                 if (form == null)
                     return;
                 timer.Stop();

@@ -263,7 +263,7 @@ namespace TASK
             csvtrap = st.firstsort;
 
             // Column order here is the order of the output: fixed columns, barcode, work, result,
-            // controller, TR, confirmations, all-barcodes, then GPS.
+            // controller, TR, debug, confirmations, all-barcodes, then GPS.
             List<string> List = new List<string>(new string[] { "No.", "作業日・時刻" });
             for (int i = 0; i < checkedListBox_KB.CheckedItems.Count; ++i)
                 List.Add(checkedListBox_KB.CheckedItems[i].ToString());
@@ -274,6 +274,8 @@ namespace TASK
                 List.Add(checkedListBox_Controler.CheckedItems[i].ToString());
             for (int i = 0; i < checkedListBox_TR.CheckedItems.Count; ++i)
                 List.Add(checkedListBox_TR.CheckedItems[i].ToString());
+            for (int i = 0; i < checkedListBox1.CheckedItems.Count; ++i)
+                List.Add(checkedListBox1.CheckedItems[i].ToString());
             // If any single record has dalvabex set, the three confirmation columns are added once
             // for the whole export.
             for (int i = 0; i < csvtrap.fu_data.Length; ++i)
