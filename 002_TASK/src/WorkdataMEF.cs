@@ -15,24 +15,11 @@ namespace TASK
 
         public TrapData work(TrapData trap, byte[] binfusion, int e)
         {
-            Functions cmethod = new Functions();
             ErrorMEF mcall = new ErrorMEF();
 
-            trap.fu_data[e].available = true;
-            trap.ba_data.ddata_cnt2++;
+            // 日時・ID・融着回数はMEF200-2の記録と同じ並び
+            trap = new WorkdataMEF2().Head(trap, binfusion, e);
 
-            trap.fu_data[e].datetime.year = (20).ToString() + cmethod.BCDString(binfusion, 0, 1, 0);
-            trap.fu_data[e].datetime.month = cmethod.BCDString(binfusion, 1, 1, 0);
-            trap.fu_data[e].datetime.day = cmethod.BCDString(binfusion, 2, 1, 0);
-            trap.fu_data[e].datetime.hour = cmethod.BCDString(binfusion, 3, 1, 0);
-            trap.fu_data[e].datetime.minute = cmethod.BCDString(binfusion, 4, 1, 0);
-            trap.fu_data[e].dateall = (ulong)(20 * Math.Pow(10, 10) + (double)cmethod.BCDlong(binfusion, 0, 5));
-
-            trap.fu_data[e].constID = cmethod.BCDString(binfusion, 5, 9, 0).Substring(1, 17);
-            trap.fu_data[e].constnumber = cmethod.BCDString(binfusion, 14, 3, 0).Substring(1, 5);
-            trap.fu_data[e].workerID = cmethod.BCDString(binfusion, 17, 5, 0).Substring(1, 9);
-
-            trap.fu_data[e].fusion_count = BitConverter.ToUInt16(binfusion, 22);
             trap.fu_data[e].resist = BitConverter.ToUInt16(binfusion, 40);
             trap.fu_data[e].temperature = BitConverter.ToInt16(binfusion, 42);
             trap.fu_data[e].max_input_volt = binfusion[44];

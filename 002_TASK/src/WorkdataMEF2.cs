@@ -17,31 +17,10 @@ namespace TASK
         /// </summary>
         public TrapData work(TrapData trap, byte[] binfusion, int e)
         {
-            Functions cmethod = new Functions();
             ErrorJWEF jcall = new ErrorJWEF();
 
-            trap.fu_data[e].available = true;
-            // Counts records actually used, so calling this twice for the same index counts it
-            // twice.
-            trap.ba_data.ddata_cnt2++;
+            trap = Head(trap, binfusion, e);
 
-            trap.fu_data[e].datetime.year = (20).ToString() + cmethod.BCDString(binfusion, 0, 1, 0);
-            trap.fu_data[e].datetime.month = cmethod.BCDString(binfusion, 1, 1, 0);
-            trap.fu_data[e].datetime.day = cmethod.BCDString(binfusion, 2, 1, 0);
-            trap.fu_data[e].datetime.hour = cmethod.BCDString(binfusion, 3, 1, 0);
-            trap.fu_data[e].datetime.minute = cmethod.BCDString(binfusion, 4, 1, 0);
-            // Bytes 0 to 4 hold YYMMDDhhmm in BCD; adding 20×10^10 prefixes the century, e.g.
-            // 2403151230 becomes 202403151230.
-            trap.fu_data[e].dateall = (ulong)(20 * Math.Pow(10, 10) + (double)cmethod.BCDlong(binfusion, 0, 5));
-
-            // The BCD text has two digits per byte, one more than the ID length, so the first
-            // digit is dropped: 9 bytes give 18 digits and 17 are kept.
-            trap.fu_data[e].constID = cmethod.BCDString(binfusion, 5, 9, 0).Substring(1, 17);
-            trap.fu_data[e].constnumber = cmethod.BCDString(binfusion, 14, 3, 0).Substring(1, 5);
-            trap.fu_data[e].workerID = cmethod.BCDString(binfusion, 17, 5, 0).Substring(1, 9);
-
-
-            trap.fu_data[e].fusion_count = BitConverter.ToUInt16(binfusion, 22);
             trap.fu_data[e].resist = BitConverter.ToUInt16(binfusion, 40);
             trap.fu_data[e].temperature = BitConverter.ToInt16(binfusion, 42);
             trap.fu_data[e].max_input_volt = binfusion[44];
@@ -79,6 +58,39 @@ namespace TASK
             trap.fu_data[e].debug.abnormal_out_count = binfusion[71];
 
 
+
+            return trap;
+        }
+
+        /// <summary>
+        /// Bytes 0 to 23 (date, IDs, fusion count), which the MEF200 64-byte record lays out the same.
+        /// </summary>
+        internal TrapData Head(TrapData trap, byte[] binfusion, int e)
+        {
+            Functions cmethod = new Functions();
+
+            trap.fu_data[e].available = true;
+            // Counts records actually used, so calling this twice for the same index counts it
+            // twice.
+            trap.ba_data.ddata_cnt2++;
+
+            trap.fu_data[e].datetime.year = (20).ToString() + cmethod.BCDString(binfusion, 0, 1, 0);
+            trap.fu_data[e].datetime.month = cmethod.BCDString(binfusion, 1, 1, 0);
+            trap.fu_data[e].datetime.day = cmethod.BCDString(binfusion, 2, 1, 0);
+            trap.fu_data[e].datetime.hour = cmethod.BCDString(binfusion, 3, 1, 0);
+            trap.fu_data[e].datetime.minute = cmethod.BCDString(binfusion, 4, 1, 0);
+            // Bytes 0 to 4 hold YYMMDDhhmm in BCD; adding 20×10^10 prefixes the century, e.g.
+            // 2403151230 becomes 202403151230.
+            trap.fu_data[e].dateall = (ulong)(20 * Math.Pow(10, 10) + (double)cmethod.BCDlong(binfusion, 0, 5));
+
+            // The BCD text has two digits per byte, one more than the ID length, so the first
+            // digit is dropped: 9 bytes give 18 digits and 17 are kept.
+            trap.fu_data[e].constID = cmethod.BCDString(binfusion, 5, 9, 0).Substring(1, 17);
+            trap.fu_data[e].constnumber = cmethod.BCDString(binfusion, 14, 3, 0).Substring(1, 5);
+            trap.fu_data[e].workerID = cmethod.BCDString(binfusion, 17, 5, 0).Substring(1, 9);
+
+
+            trap.fu_data[e].fusion_count = BitConverter.ToUInt16(binfusion, 22);
 
             return trap;
         }
