@@ -60,23 +60,22 @@ namespace TASK.Tests
         {
             using (TASK_MAIN main = UI.Main())
             {
-                UI.WhenShown<DebugOption>(d =>
+                void DebugGef(string close)
                 {
-                    UI.Control<CheckBox>(d, "checkBox_Debug").Checked = true;
-                    UI.Control<TextBox>(d, "textBox_Target").Text = "GEF";
-                    UI.Click(d, "button_Cancel");
-                });
-                Type(main, "Debug+");
+                    UI.WhenShown<DebugOption>(d =>
+                    {
+                        UI.Control<CheckBox>(d, "checkBox_Debug").Checked = true;
+                        UI.Control<TextBox>(d, "textBox_Target").Text = "GEF";
+                        UI.Click(d, close);
+                    });
+                    Type(main, "Debug+");
+                }
+
+                DebugGef("button_Cancel");
                 Assert.Equal("normal", Settings.Default.mode);
                 Assert.Equal("MEF , JWEF , BEF", Settings.Default.target);
 
-                UI.WhenShown<DebugOption>(d =>
-                {
-                    UI.Control<CheckBox>(d, "checkBox_Debug").Checked = true;
-                    UI.Control<TextBox>(d, "textBox_Target").Text = "GEF";
-                    UI.Click(d, "button_OK");
-                });
-                Type(main, "Debug+");
+                DebugGef("button_OK");
                 Assert.Equal("debug", Settings.Default.mode);
                 Assert.True(Option.debugmode);
                 Assert.Equal("GEF", Settings.Default.target);
