@@ -42,6 +42,7 @@ namespace TASK.Tests
             Assert.Equal("バーコード無し", trap.fu_data[0].barcode_type);
             // 0x0E is not in the GAS table
             Assert.Equal(" 未定義エラー code:0x0e", trap.er_data[0].error_info);
+            Assert.Equal(" 未定義エラー code:0x0e", trap.fu_data[2].error_info);
             Assert.Equal(" 非常停止", trap.er_data[1].error_info);
         }
 
@@ -55,8 +56,9 @@ namespace TASK.Tests
             Assert.Equal(new uint[] { 100, 101, 102 }, System.Array.ConvertAll(trap.fu_data, f => f.fusion_count));
             Assert.Equal("出荷検査", trap.fu_data[2].barcode_type);
             Assert.Equal("データ無し", trap.fu_data[2].tr40);
-            // 0x0E is only in the JWEF table
+            // 0x0E is only in the JWEF table, which reads the fusion records' result too
             Assert.Equal(" 圧力センサー片側不作動", trap.er_data[0].error_info);
+            Assert.Equal(" 圧力センサー片側不作動", trap.fu_data[2].error_info);
         }
 
         [Fact]

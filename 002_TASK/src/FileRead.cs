@@ -229,8 +229,10 @@ namespace TASK
 
                         WorkdataGAS word = new WorkdataGAS();
 
-                        // Work decodes the dattype 3 layout for the models that set it.
+                        // Work decodes the dattype 3 layout for the models that set it; the
+                        // result code is read again with this part's own JWEF table.
                         trap = word.Work(trap, f1, i);
+                        trap.fu_data[i].error_info = er_dist.ErrorDist(f1[54]);
 
                         int barcode_length = 0; //変更
                         // Byte 71 selects the barcode kind and its digit count. Any unlisted value
