@@ -68,6 +68,31 @@ namespace TASK.Tests
         }
 
         [Fact]
+        public void ConversionOfAFileChosenInTheDialogHandsTheMainWindowItsRecordsOnce()
+        {
+            Properties.Settings.Default.csv_change = true;
+            Properties.Settings.Default.xls_change = false;
+            using (TASK_MAIN main = UI.Main())
+            {
+                string file = FileReadTests.Mef2File().Save();
+                UI.WhenShown<DattoCSVJWEF>(dialog =>
+                {
+                    // データ読込 opens the file dialog, where the user picks the file and presses its open button
+                    ((OpenFileDialog)Private.Get(dialog, "openFileDialog1")).FileName = file;
+                    UI.WhenShown<Form>(chooser => chooser.AcceptButton.PerformClick(), chooser => chooser.Text == "融着履歴ファイルを選択してください");
+                    UI.Click(dialog, "button_Source");
+                    UI.WhenShown<Form>(done => done.Close(), done => done.Text == "変換終了");
+                    UI.Click(dialog, "button_OK");
+                    dialog.Close();
+                });
+                ((ToolStrip)main.Controls["toolStrip1"]).Items["toolStripButton2"].PerformClick();
+
+                Assert.Equal("エラーデータ数： 2", UI.Control<Label>(main, "label4").Text);
+                Assert.Equal("融着データ数 ： 2", UI.Control<Label>(main, "label5").Text);
+            }
+        }
+
+        [Fact]
         public void VersionCheckReturnsTheRowOfANewerBuildOnly()
         {
             string newer = Path.Combine(Temp.Folder(), "TASKVER.xml");

@@ -80,6 +80,8 @@ namespace TASK.Tests
         public static object Call(object target, string method, params object[] args) => target.GetType().GetMethod(method, Any).Invoke(target, args);
 
         public static void Set(object target, string field, object value) => target.GetType().GetField(field, Any).SetValue(target, value);
+
+        public static object Get(object target, string field) => target.GetType().GetField(field, Any).GetValue(target);
     }
 
     static class UI

@@ -254,10 +254,13 @@ namespace TASK
                 MessageBox.Show("変換先のファイルが指定されていません", "ファイルエラー");
                 return;
             }
-            // Rereads and re-sorts the source file. The export itself writes csvfusion, which may
+            // Rereads and re-sorts the source file, from a new TrapData as the first read did, so
+            // that the record counts start from zero. The export itself writes csvfusion, which may
             // have been narrowed by the filter dialog. The reread trap is only used below to
             // decide on the confirmation columns.
-            FileRead fr = new FileRead(csvtrap, csvtrap.ba_data.filename);
+            TrapData reread = new TrapData();
+            reread.ba_data.filename = csvtrap.ba_data.filename;
+            FileRead fr = new FileRead(reread, reread.ba_data.filename);
             csvtrap = fr.Fileread;
             Sort st = new Sort(csvtrap);
             csvtrap = st.firstsort;
