@@ -1,4 +1,5 @@
 using System;
+using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -64,6 +65,19 @@ namespace TASK.Tests
                 Assert.False(main.extraopen[0]);
                 list.Close();
             }
+        }
+
+        [Fact]
+        public void PageSettingWhosePrinterHasNoDefinedDuplexIsSavedAndReadBack()
+        {
+            // as Mono fills it for a CUPS printer
+            var page = new PageSettings { Landscape = false };
+            page.PrinterSettings.Duplex = 0;
+            Properties.Settings.Default.pagesetting = page;
+            Properties.Settings.Default.Save();
+
+            Properties.Settings.Default.Reload();
+            Assert.False(Properties.Settings.Default.pagesetting.Landscape);
         }
 
         static void Range(ErrorMask mask, DateTime from, DateTime to, string button)

@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Configuration;
+using System.Drawing.Printing;
 
 namespace TASK.Properties
 {
@@ -13,12 +15,23 @@ namespace TASK.Properties
             {
                 return;
             }
+            SettingsSaving += KeepPageSettingSavable;
             foreach (SettingsProperty property in Properties)
             {
                 if (property.Attributes[typeof(UserScopedSettingAttribute)] != null)
                 {
                     this[property.Name] = this[property.Name];
                 }
+            }
+        }
+
+        // Mono gives a CUPS printer's Duplex the value 0, which is no Duplex value, and the page
+        // setting then fails to be written; Duplex.Default lets it be saved.
+        private void KeepPageSettingSavable(object sender, CancelEventArgs e)
+        {
+            if (pagesetting != null && !Enum.IsDefined(typeof(Duplex), pagesetting.PrinterSettings.Duplex))
+            {
+                pagesetting.PrinterSettings.Duplex = Duplex.Default;
             }
         }
     }
