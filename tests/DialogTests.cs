@@ -153,33 +153,104 @@ namespace TASK.Tests
             }
         }
 
-        [Fact]
-        public void SerialReceiveSavesTheOldProtocolTransferAsADatFile()
+        // 32 header bytes: the lead byte, the model code and the BCD serial 5678
+        static byte[] Header(char lead, string model) =>
+            new byte[] { (byte)lead, (byte)model[0], (byte)model[1], 0x56, 0x78 }.Concat(new byte[27]).ToArray();
+
+        // the error records, the first of them in use, two fusion records and the 0x0D that ends the data
+        static byte[] Records(int errors)
+        {
+            var error = new byte[errors * 8];
+            error[6] = 0xAA;
+            var fusions = Enumerable.Range(0, 2 * 128).Select(i => (byte)(i % 128 == 126 ? 0xAA : 0x24));
+            return error.Concat(fusions).Concat(new byte[] { 0x0D }).ToArray();
+        }
+
+        // Hands the transfer to SerialRead.Receive in two chunks, as the port's handler does, from the given step
+        static void Receive(byte[] sent, int step, byte fast_tr = 0, int errors = 256)
         {
             Settings.Default.dat_folder = Temp.Folder();
-            var header = new byte[32];
-            header[0] = (byte)'s';
-            header[1] = (byte)'M';
-            header[2] = (byte)'A';
-            header[3] = 0x56;
-            header[4] = 0x78;
-            var errors = new byte[256 * 8];
-            errors[6] = 0xAA;
-            var fusions = Enumerable.Range(0, 2 * 128).Select(i => (byte)(i % 128 == 126 ? 0xAA : 0x24)).ToArray();
-            byte[] sent = header.Concat(errors).Concat(fusions).Concat(new byte[] { 0x0D }).ToArray();
-
+            Option.datfilename = null;
+            // a parse that goes wrong ends in this message
+            System.Windows.Forms.Timer error = UI.WhenShown<Form>(box => box.Close(), box => box.Text == "例外エラー");
             using (var serial = new SerialRead())
             {
-                UI.Control<ProgressBar>(serial, "progressBar2").Maximum = 256;
-                UI.Control<ProgressBar>(serial, "progressBar3").Maximum = 1000;
-                Private.Set(serial, "step_count", 1);
-                // the port's handler hands on each chunk as it arrives
+                UI.Control<ProgressBar>(serial, "progressBar2").Maximum = errors;
+                UI.Control<ProgressBar>(serial, "progressBar3").Maximum = 3500;
+                Private.Set(serial, "step_count", step);
+                Private.Set(serial, "fast_tr", fast_tr);
+                Private.Set(serial, "error_count", errors);
                 Private.Call(serial, "Receive", sent.Take(1000).ToArray());
                 Private.Call(serial, "Receive", sent.Skip(1000).ToArray());
             }
+            error.Stop();
+        }
+
+        static byte[] Saved(byte[] sent) => sent.Take(sent.Length - 1).Concat(new byte[] { 0x0D, 0x0A, 0xFF, 0xFF }).ToArray();
+
+        [Fact]
+        public void SerialReceiveSavesTheOldProtocolTransferAsADatFile()
+        {
+            byte[] sent = Header('s', "MA").Concat(Records(256)).ToArray();
+
+            Receive(sent, 1);
 
             Assert.Equal(Path.Combine(Settings.Default.dat_folder, DateTime.Now.ToString("yyyyMMdd") + "MA5678.dat"), Option.datfilename.Replace('\\', '/'));
-            Assert.Equal(sent.Take(sent.Length - 1).Concat(new byte[] { 0x0D, 0x0A, 0xFF, 0xFF }), File.ReadAllBytes(Option.datfilename));
+            Assert.Equal(Saved(sent), File.ReadAllBytes(Option.datfilename));
+        }
+
+        [Fact]
+        public void SerialReceiveReadsTheHeaderAfterTheFastLinkMarkerAndAfterAnShBlock()
+        {
+            // on the fast link the header follows the 0D 0A FF FF marker in the same chunk
+            byte[] data = Header('s', "SE").Concat(Records(0x2000)).ToArray();
+            Receive(new byte[] { 0x00, 0x55, 0x0D, 0x0A, 0xFF, 0xFF }.Concat(data).ToArray(), 20, 0xAA, 0x2000);
+            Assert.Equal(Saved(data), File.ReadAllBytes(Option.datfilename));
+
+            // an SH block is followed by the header that decides how to go on
+            byte[] sent = Header('s', "SH").Concat(Header('s', "MA")).Concat(Records(256)).ToArray();
+            Receive(sent, 1);
+            Assert.Equal(Saved(sent), File.ReadAllBytes(Option.datfilename));
+        }
+
+        [Fact]
+        public void SerialReadOfAPortThatDoesNotOpenSaysSoAndOpensNoEarlierFile()
+        {
+            using (TASK_MAIN main = UI.Main())
+            {
+                // the file of an earlier read
+                Option.datfilename = FileReadTests.Mef2File().Save();
+                System.Windows.Forms.Timer basic = UI.WhenShown<Basic_Data>(b => b.Close());
+                UI.WhenShown<PortSelect>(p =>
+                {
+                    var port = UI.Control<ComboBox>(p, "comboBox_Port");
+                    port.SelectedIndex = port.Items.Add("/dev/task-missing");
+                    UI.WhenShown<Form>(box => box.Close(), box => box.Text == "通信ポートエラー");
+                    UI.Click(p, "button_OK");
+                });
+                ((ToolStrip)main.Controls["toolStrip1"]).Items["シリアルポート選択"].PerformClick();
+                basic.Stop();
+
+                Assert.Null(Option.datfilename);
+                Assert.False(UI.Control<Label>(main, "label4").Visible);
+            }
+        }
+
+        [Fact]
+        public void RequestThreadReportsAClosedPortOnceAndEnds()
+        {
+            using (var serial = new SerialRead())
+            {
+                IntPtr window = serial.Handle;
+                Private.Set(serial, "step_count", 1);
+                var request = new Thread(() => Private.Call(serial, "SerialRequest_2ndThread")) { IsBackground = true };
+                request.Start();
+                Assert.True(request.Join(5000));
+
+                UI.WhenShown<Form>(box => box.Close(), box => box.Text == "通信ポートエラー");
+                Application.DoEvents();
+                Assert.True(serial.IsDisposed);
+            }
         }
     }
 }

@@ -62,6 +62,21 @@ namespace TASK.Tests
         }
 
         [Fact]
+        public void OlderScUnitsSingleFusionRecordIsKeptByBothSorts()
+        {
+            // 'R' header of an SC unit with software 50.13 and one record in a ring of three
+            var dat = new Dat(32 + 3 * 128 + 4);
+            dat.Ascii(0, "R").Ascii(2, "SC").Put(4, 0x00, 0x01).Put(10, 0x50, 0x13).U16(20, 3);
+            dat.Date(32, 24, 3, 15, 9, 1).Put(32 + 71, 188).Put(32 + 72, 0xAA).Put(32 + 88, 0xAA).Put(32 + 126, 0xAA);
+            // SC is read on, after the warning that it is not one of the target models
+            UI.WhenShown<System.Windows.Forms.Form>(box => box.Close(), box => box.Text == "警告");
+            TrapData trap = dat.Read();
+
+            Assert.Equal(202403150901ul, Assert.Single(new Sort(trap).Firstsort.fu_data).dateall);
+            Assert.Equal(202403150901ul, Assert.Single(new Sort(trap).firstsort.fu_data).dateall);
+        }
+
+        [Fact]
         public void Mef200FileDecodesItsSixtyFourByteRecords()
         {
             const int errors = 1952, fusions = 1792, start = 27 + errors * 8;

@@ -100,9 +100,10 @@ namespace TASK.Tests
 
         /// <summary>
         /// Runs act on the first open form of type T once it is shown (and ready, where given); the
-        /// modal loop of the dialog that the code under test opens runs the timer.
+        /// modal loop of the dialog that the code under test opens runs the timer, which a test
+        /// stops where the form may not come.
         /// </summary>
-        public static void WhenShown<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
+        public static Timer WhenShown<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
@@ -114,6 +115,7 @@ namespace TASK.Tests
                 act(form);
             };
             timer.Start();
+            return timer;
         }
 
         public static T Control<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];

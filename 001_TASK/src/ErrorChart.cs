@@ -66,8 +66,7 @@ namespace TASK
 				listView_Error.Columns[i].Width = cal.CalDPI(listView_Error.Columns[i].Width);
 			}
 
-			// TopItem is null when er_data is empty, so an empty log throws here.
-			listView_Error.TopItem.Selected = true;//１行目を選択
+			if (listView_Error.Items.Count > 0) listView_Error.TopItem.Selected = true;//１行目を選択
 
 			listView_Error.EndUpdate();
 		}
@@ -199,9 +198,8 @@ namespace TASK
 			}
 
 			Bitmap i = new Bitmap((int)(image.Width*resio),(int)(image.Height*resio));
-			Graphics t = Graphics.FromImage((Image)i);
-
-			t.DrawImage((Image)image, 0, 0, image.Width*resio,image.Height*resio);		
+			using (Graphics t = Graphics.FromImage((Image)i))
+				t.DrawImage((Image)image, 0, 0, image.Width*resio,image.Height*resio);		
 
 			e.Graphics.DrawImage((Image)i, e.MarginBounds.X,e.MarginBounds.Y);
 
@@ -231,15 +229,19 @@ namespace TASK
 		{
 			ListViewItem lvi;
 
-			// With nothing selected, the top visible row is used; TopItem is null on an empty
-			// list.
+			// A filter that matched nothing leaves no row to look up.
+			if(listView_Error.Items.Count==0) return;
+
+			// With nothing selected, the top visible row is used.
 			if(listView_Error.SelectedItems.Count==0) listView_Error.TopItem.Selected=true;
 
 			lvi = listView_Error.SelectedItems[0];
 
+			// An unused slot has no date, so there is no fusion record to show for it.
+			if(lvi.SubItems[1].Text=="") return;
+
 			// Packs the selected row's year, month, day, hour and minute into one number, e.g.
-			// 2008/12/29 22:59 becomes 200812292259. Each sub-item must parse as an unsigned
-			// integer or ulong.Parse throws.
+			// 2008/12/29 22:59 becomes 200812292259.
 			dateall=ulong.Parse(lvi.SubItems[1].Text)*100000000+
 				ulong.Parse(lvi.SubItems[2].Text)*1000000+
 				ulong.Parse(lvi.SubItems[3].Text)*10000+
@@ -274,6 +276,10 @@ namespace TASK
 			if(printDialog1.ShowDialog()==DialogResult.OK)
 			{		
 				printDocument1.Print();
+			}
+			else
+			{
+				image.Dispose();
 			}
 		}
 

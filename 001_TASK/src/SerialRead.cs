@@ -89,7 +89,17 @@ namespace TASK
             progressBar1.Maximum = 32;
             progressBar2.Maximum = error_count;
             progressBar3.Maximum = fusion_count;
-            serialPort1.Open();
+            try
+            {
+                serialPort1.Open();
+            }
+            catch (Exception ee)
+            {
+                // The port is missing or held by another program.
+                MessageBox.Show(ee.Message, "通信ポートエラー");
+                Close();
+                return;
+            }
             serialPort1.DiscardOutBuffer();
             serialPort1.DiscardInBuffer();
 
@@ -249,14 +259,15 @@ namespace TASK
 
                         // 20から
                         case 23:
-                            // Skips the 0D 0A FF FF preamble sent after the speed change, keeping
-                            // the four bytes that follow.
+                            // Skips the bytes up to and including the 0D 0A FF FF marker sent after
+                            // the speed change; what follows it is kept for the header at case 50.
                             while (temp_rec.Count >= 4)
                             {
                                 if (temp_rec[0] == 0x0d && temp_rec[1] == 0x0a && temp_rec[2] == 0xff && temp_rec[3] == 0xff)
                                 {
                                     temp_rec.RemoveRange(0, 4);
                                     step_count = 50;
+                                    break;
                                 }
                                 else
                                 {
@@ -275,12 +286,13 @@ namespace TASK
                             }
                             received_data.AddRange(temp_rec.GetRange(0, 32).ToArray());
                             temp_rec.RemoveRange(0, 32);
+                            int head = received_data.Count - 32;
 
-                            // In this header the model code is at offsets 1-2 and the BCD serial
-                            // at 3-4.
-                            string model_code = System.Text.Encoding.ASCII.GetString(received_data.ToArray(), 1, 2);
+                            // In the header just taken the model code is at offsets 1-2 and the BCD
+                            // serial at 3-4.
+                            string model_code = System.Text.Encoding.ASCII.GetString(received_data.ToArray(), head + 1, 2);
 
-                            string sirial_number = model_code + BCDString(received_data.ToArray(), 3, 2, 0);
+                            string sirial_number = model_code + BCDString(received_data.ToArray(), head + 3, 2, 0);
 
                             Functions functions = new Functions();
                             string model_target = functions.EfcName(model_code);
@@ -290,7 +302,7 @@ namespace TASK
 
                             switch (model_code)
                             {
-                                // SH keeps step 50, so the loop reparses the next 32 bytes as a
+                                // SH keeps step 50, so the loop parses the next 32 bytes as a
                                 // header.
                                 case "SH":
                                     break;
@@ -310,7 +322,7 @@ namespace TASK
                                     Thread.Sleep(100);
                                     // The header byte at offset 9 picks the link speed: 0x51 or
                                     // above uses 0xbb (250000 baud), otherwise 0xaa (625000 baud).
-                                    if (received_data[9] >= 0x51)
+                                    if (received_data[head + 9] >= 0x51)
                                     {
                                         fast_tr = 0xbb;
                                     }
@@ -669,6 +681,7 @@ namespace TASK
                     else
                     {
                         BeginInvoke(new PortError(Porterror));
+                        return;
                     }
                 }
                 else
@@ -686,6 +699,7 @@ namespace TASK
                 {
                     case 20:
                     case 51:
+                    case 52:
                         if (serialPort1.IsOpen)
                         {
                             // Each attempt sends at 19200 baud, then switches to the chosen fast
@@ -711,6 +725,7 @@ namespace TASK
                         else
                         {
                             BeginInvoke(new PortError(Porterror));
+                            return;
                         }
                         break;
 

@@ -6,14 +6,12 @@ namespace TASK
     /// </summary>
     partial class Sort
     {
-        private static TrapData trap;
+        private TrapData trap;
         private TrapData sort;
 
         /// <param name="main"></param>
         public Sort(TrapData main)
         {
-            // Stored in a static field, so a later Sort instance replaces the source for all
-            // instances.
             trap = main;
         }
 
@@ -64,8 +62,8 @@ namespace TASK
                     sort.fu_data = new TrapData.FusionData[sort.ba_data.ddata_cnt2];
 
                     // For SC units with software version up to 5013 the start is found from the
-                    // oldest timestamp instead of data_ptr; an unparsable date or an all-equal set
-                    // returns with fu_data unfilled.
+                    // oldest timestamp instead of data_ptr; an unparsable date returns with fu_data
+                    // unfilled.
                     if ((trap.ba_data.serial_number.Substring(0, 2) == "SC") && (int.Parse(trap.ba_data.software_version) <= 5013))
                     {
                         int ItemMaxnum = 0;
@@ -76,8 +74,8 @@ namespace TASK
 
                         for (int i2 = 0; i2 < sort.ba_data.ddata_cnt2; i2++)
                         {
-                            // Year and month are summed as numbers before the text concatenation,
-                            // so this key is only a rough ordering.
+                            // The fields are zero-padded strings, so the joined text is the
+                            // number yyyyMMddhhmm.
                             if (!long.TryParse((trap.fu_data[i2].datetime.year + trap.fu_data[i2].datetime.month).ToString() + trap.fu_data[i2].datetime.day.ToString() + trap.fu_data[i2].datetime.hour.ToString() + trap.fu_data[i2].datetime.minute.ToString(), out long before_num))
                             {
                                 return sort;
@@ -92,10 +90,6 @@ namespace TASK
                                 DateMin = before_num;
                                 ItemMinnum = i2;
                             }
-                        }
-                        if (ItemMinnum == ItemMaxnum)
-                        {
-                            return sort;
                         }
                         sta = ItemMinnum;
                     }

@@ -94,6 +94,9 @@ namespace TASK
                 // The version string is parsed with the current culture; a value that does not
                 // parse also ends up as 0.
                 if (!double.TryParse(v, out Option.excel_version)) Option.excel_version = 0;
+
+                excelApp.GetType().InvokeMember("Quit", System.Reflection.BindingFlags.InvokeMethod, null, excelApp, null);
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
             }
             catch
             {
@@ -217,7 +220,7 @@ namespace TASK
             {
                 // The version check runs on a separate thread so a slow network does not hold up
                 // the first paint; results reach the UI only through Invoke in UpCheckThread.
-                Thread thr = new Thread(new ThreadStart(UpCheckThread));
+                Thread thr = new Thread(new ThreadStart(UpCheckThread)) { IsBackground = true };
                 thr.Start();
             }
 
@@ -253,8 +256,9 @@ namespace TASK
         private void シリアルポート選択_Click(object sender, EventArgs e)
         {
             // comport is cleared first so a cancelled port dialog is seen as null and nothing is
-            // read.
+            // read; datfilename likewise, so a read that saves no file opens none.
             Option.comport = null;
+            Option.datfilename = null;
 
             using (var myform = new PortSelect())
             {
@@ -286,6 +290,7 @@ namespace TASK
         private void ファイル読み込み_Click(object sender, EventArgs e)
         {
             //datファイルを開く
+            auto_excel = false;
             Fileread();
 
         }
@@ -588,15 +593,15 @@ namespace TASK
                     return;
                 }
             }
-            // trapread is set before the file is parsed, so it stays true even when parsing
-            // returns early below.
+            // trapread is set before the file is parsed and cleared again when parsing gives no
+            // records.
             trapread = true;
 
             FileRead fileread = new FileRead(trap, trap.ba_data.filename);
             trap = fileread.Fileread;
 
             //もし融着データがcsvにされていたら処理を抜ける
-            if (trap.fu_data == null) { return; }
+            if (trap.fu_data == null) { trapread = false; return; }
 
             Sort Datasort = new Sort(trap);
             trap = Datasort.Firstsort;
@@ -615,8 +620,8 @@ namespace TASK
                 return;
             }
 
-            // Auto Excel conversion applies to one read only and is turned off afterwards; a later
-            // read from a file shows the Basic_Data dialog unless a new serial read sets it again.
+            // Auto Excel conversion applies to one serial read only and is turned off afterwards; a
+            // read from a file shows the Basic_Data dialog.
             if (auto_excel)
             {
                 //Excel変換処理

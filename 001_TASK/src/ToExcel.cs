@@ -306,10 +306,8 @@ namespace TASK {
                                     string.Format("{0} ℃", fusion[i].debug.subfet_temp_end);
                                 break;
                             case "抵抗短絡率":
-                                // In number mode the raw count is written without the /10 scaling
-                                // used in text mode. A raw value of 25 therefore shows as 25.0 %
-                                // under the column format, while text mode shows 2.5 ％.
-                                wd[i, j] = format ? (object)fusion[i].debug.connecter_short_count :
+                                // The raw count is in tenths of a percent, so 25 is written as 2.5.
+                                wd[i, j] = format ? (object)(fusion[i].debug.connecter_short_count / 10.0f) :
                                     string.Format("{0} ％", fusion[i].debug.connecter_short_count / 10.0f);
                                 break;
                             case "継手抵抗上昇最大値":
@@ -421,10 +419,8 @@ namespace TASK {
                 if (Workbooks != null)
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(Workbooks);
 
-                // This runs before the null check on Excelapp. If CreateInstance threw, Excelapp
-                // is still null and this line throws from inside finally, which replaces the
-                // original exception.
-                Excelapp.Visible = true;
+                if (Excelapp != null)
+                    Excelapp.Visible = true;
 
                 // Releasing the reference does not close Excel, so the saved workbook stays open
                 // in the visible window.

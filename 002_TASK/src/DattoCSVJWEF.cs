@@ -196,8 +196,8 @@ namespace TASK
 
         /// <summary>
         /// Keeps the destination extension matched to the chosen format, for example "a.xls"
-        /// becomes "a.csv" and "a.csv" becomes "a.xlsx" when .xlsx is ticked. Only textBox_Dest is
-        /// changed here, not savefilename.
+        /// becomes "a.csv" and "a.csv" becomes "a.xlsx" when .xlsx is ticked. savefilename follows
+        /// the text so OK writes the renamed file.
         /// </summary>
         private void RadioButton1_CheckedChanged(object sender, EventArgs e)
         {
@@ -243,6 +243,7 @@ namespace TASK
                     checkBox_Xlsx.Enabled = true;
                 }
             }
+            savefilename = textBox_Dest.Text;
         }
 
         private void Button1_Click(object sender, EventArgs e)
@@ -608,9 +609,8 @@ namespace TASK
 
             //ファイル名デフォルト設定（ファイル名＋No）
             string trapname = System.IO.Path.GetFileName(csvtrap.ba_data.filename);
-            // Strips only the last extension, for example "log.v2.dat" becomes "log.v2". A file
-            // name without a dot would make LastIndexOf return -1.
-            trapname = trapname.Substring(0, trapname.LastIndexOf("."));
+            // Strips only the last extension, for example "log.v2.dat" becomes "log.v2".
+            trapname = System.IO.Path.GetFileNameWithoutExtension(trapname);
 
             if (radioButton_CSV.Checked)
             {

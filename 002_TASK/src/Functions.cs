@@ -102,6 +102,7 @@ namespace TASK
 			if (len > 10)
 			{
 				MessageBox.Show("数値が大きすぎます。long型整数に収納できません(BCD→long関数)");
+				return 0;
 			}
 
 			for (int i = sta; i < sta + len; i++)
@@ -243,14 +244,14 @@ namespace TASK
 
 					using (DataTable dt = ds.Tables["TASKVER"])
 					{
-						// Single quotes are doubled so the name cannot end the filter string
-						// early.
-						DataRow dr = dt.Select("Name like '" + (modelname ?? "").Replace("'", "''") + "'")[0];
-
 						Version v = Assembly.GetExecutingAssembly().GetName().Version;
 
 						try
 						{
+							// Single quotes are doubled so the name cannot end the filter string
+							// early.
+							DataRow dr = dt.Select("Name like '" + (modelname ?? "").Replace("'", "''") + "'")[0];
+
 							// Only a newer minor or build within the same major counts. Running
 							// 2.3.5, a list entry of 2.4.0 or 2.3.6 returns the row, and 3.0.0
 							// returns null.
@@ -270,8 +271,8 @@ namespace TASK
 						}
 						catch (Exception)
 						{
-							// A Maj, Min or Bui value that is not a number gives null, and the
-							// temp file is still deleted.
+							// A list without the model's row, or a Maj, Min or Bui value that is
+							// not a number, gives null, and the temp file is still deleted.
 							File.Delete(tempVERxml);
 							return null;
 						}

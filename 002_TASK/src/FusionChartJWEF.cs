@@ -133,7 +133,9 @@ namespace TASK
 			//マスクした融着データを表示
 			DisplayChart();
 
-			listView1.TopItem.Selected = true;
+			// A filter that matched nothing leaves an empty list.
+			if (listView1.Items.Count > 0)
+				listView1.TopItem.Selected = true;
 		}
 
 		private void button4_Click(object sender, EventArgs e)
@@ -225,7 +227,8 @@ namespace TASK
 				if (int.TryParse(textBox2.Text, out p) == true)
 					if (p <= listView1.Items.Count && p > 0)
 						listView1.Items[p - 1].Selected = true;
-				textBox2.Text = listView1.SelectedItems[0].Text;
+				if (listView1.SelectedItems.Count > 0)
+					textBox2.Text = listView1.SelectedItems[0].Text;
 			}
 		}
 
@@ -242,7 +245,8 @@ namespace TASK
 
 		private void textBox2_Leave(object sender, EventArgs e)
 		{
-			textBox2.Text = listView1.SelectedItems[0].Text;
+			if (listView1.SelectedItems.Count > 0)
+				textBox2.Text = listView1.SelectedItems[0].Text;
 		}
 
 		//選択されている融着と同じ融着の融着日時を受け取りリストの中で一致するものを
@@ -514,6 +518,8 @@ namespace TASK
 			printDialog1.Document = printDocument1;
 			if (printDialog1.ShowDialog() == DialogResult.OK)
 				printDocument1.Print();
+			else
+				image.Dispose();
 		}
 	}
 }

@@ -46,7 +46,7 @@ namespace TASK
 					if (trap.ba_data.serial_number.Substring(0,2) == "SC" || trap.ba_data.serial_number.Substring(0, 2) == "SR")
 					{
 						// The oldest record follows the one with the highest splice counter; if
-						// min and max share an index, the data is returned unsorted.
+						// min and max share an index, the walk starts at that record.
 						int _max = 0, _min = 0;
 						uint max = 0, min = 99999;
 						for (int i = 0; i < trap.ba_data.ddata_cnt1; i++)
@@ -68,8 +68,7 @@ namespace TASK
 						}
 						if(_min == _max)
 						{
-							sort.fu_data = trap.fu_data;
-							return sort;
+							read_point = _min;
 						}
 						else
 						{

@@ -316,9 +316,8 @@ namespace TASK
 						case "抵抗短絡率":
 							if (EXCELnum)
 							{
-								// Number mode writes the raw count, while text mode divides by
-								// ten, e.g. 25 shows as "2.5 ％" in text but 25 in number mode.
-								dest[i, j] = fusion[i].debug.connecter_short_count.ToString();
+								// The raw count is in tenths of a percent, e.g. 25 becomes 2.5.
+								dest[i, j] = (fusion[i].debug.connecter_short_count / 10f).ToString();
 							}
 							else
 							{
