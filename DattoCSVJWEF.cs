@@ -264,7 +264,7 @@ namespace TASK
             FileRead fr = new FileRead(reread, reread.ba_data.filename);
             csvtrap = fr.Fileread;
             Sort st = new Sort(csvtrap);
-            csvtrap = st.firstsort;
+            csvtrap = st.FirstsortJWEF;
 
             // Column order here is the order of the output: fixed columns, barcode, work, result,
             // controller, TR, debug, confirmations, all-barcodes, then GPS.
@@ -404,7 +404,7 @@ namespace TASK
                 FileRead fr = new FileRead(csvtrap, csvtrap.ba_data.filename);
                 csvtrap = fr.Fileread;
                 Sort st = new Sort(csvtrap);
-                csvtrap = st.firstsort;
+                csvtrap = st.FirstsortJWEF;
                 csvfusion = csvtrap.fu_data;
 
                 label_Serial.Text = "シリアル番号：" + csvtrap.ba_data.serial_number;

@@ -6,7 +6,7 @@ namespace TASK
 	/// </summary>
 	partial class Sort
 	{
-		public TrapData firstsort
+		public TrapData FirstsortJWEF
 		{
 			get
 			{

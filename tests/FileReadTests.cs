@@ -49,7 +49,7 @@ namespace TASK.Tests
         [Fact]
         public void JwefFileIsHandedToTheJwefReaderAndSortedByItsSort()
         {
-            TrapData trap = new Sort(Gen3File("SF").Read()).firstsort;
+            TrapData trap = new Sort(Gen3File("SF").Read()).FirstsortJWEF;
 
             Assert.Equal("SF1234", trap.ba_data.serial_number);
             Assert.Equal("JWEF_Gen3", Option.now_target);
@@ -73,7 +73,7 @@ namespace TASK.Tests
             TrapData trap = dat.Read();
 
             Assert.Equal(202403150901ul, Assert.Single(new Sort(trap).Firstsort.fu_data).dateall);
-            Assert.Equal(202403150901ul, Assert.Single(new Sort(trap).firstsort.fu_data).dateall);
+            Assert.Equal(202403150901ul, Assert.Single(new Sort(trap).FirstsortJWEF.fu_data).dateall);
         }
 
         [Fact]
