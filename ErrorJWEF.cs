@@ -25,67 +25,67 @@ namespace TASK
                     return "正常終了";
 
                 case 0x01:  //ScanDrive用
-                    return Convert.ToString(' ') + "バッテリー交換が必要です";
+                    return " バッテリー交換が必要です";
 
                 case 0x02:  //ScanDrive用
-                    return Convert.ToString(' ') + "気温が低すぎます";
+                    return " 気温が低すぎます";
 
                 case 0x03:  //ScanDrive用
-                    return Convert.ToString(' ') + "気温が高すぎます";
+                    return " 気温が高すぎます";
 
                 case 0x0b:
-                    return Convert.ToString(' ') + "コネクター外れ";
+                    return " コネクター外れ";
 
                 case 0x0c:
-                    return Convert.ToString(' ') + "継手が断線しました";
+                    return " 継手が断線しました";
 
                 case 0x0d:
-                    return Convert.ToString(' ') + "継手が短絡しました";
+                    return " 継手が短絡しました";
 
                 case 0x0e:
-                    return Convert.ToString(' ') + "圧力センサー片側不作動";
+                    return " 圧力センサー片側不作動";
 
                 case 0x0f:
-                    return Convert.ToString(' ') + "圧力制御通電時間超過";
+                    return " 圧力制御通電時間超過";
 
                 case 0x10:
-                    return Convert.ToString(' ') + "出力電圧が異常です";
+                    return " 出力電圧が異常です";
 
                 case 0x11:  //ScanDrive用
-                    return Convert.ToString(' ') + "電源電圧が低すぎます";
+                    return " 電源電圧が低すぎます";
 
                 case 0x12:  //ScanDrive用
-                    return Convert.ToString(' ') + "電源電圧が高すぎます";
+                    return " 電源電圧が高すぎます";
 
                 case 0x13:  //ScanDrive用
-                    return Convert.ToString(' ') + "温度センサーが断線しました";
+                    return " 温度センサーが断線しました";
 
                 case 0x15:
-                    return Convert.ToString(' ') + "オーバーヒート状態です";
+                    return " オーバーヒート状態です";
 
                 case 0x16:
-                    return Convert.ToString(' ') + "ファン異常です(内部電源)";
+                    return " ファン異常です(内部電源)";
 
                 case 0x17:
-                    return Convert.ToString(' ') + "センサー異常です(内部電源)";
+                    return " センサー異常です(内部電源)";
 
                 case 0x18:
-                    return Convert.ToString(' ') + "過電流により停止しました";
+                    return " 過電流により停止しました";
 
                 case 0x19:
-                    return Convert.ToString(' ') + "通電中に電源が瞬断しました";
+                    return " 通電中に電源が瞬断しました";
 
                 case 0x1a:
-                    return Convert.ToString(' ') + "入力電圧が不安定です";
+                    return " 入力電圧が不安定です";
 
                 case 0x28:
-                    return Convert.ToString(' ') + "非常停止";
+                    return " 非常停止";
 
                 default:
                     // Codes with no case here, including gaps such as 0x04-0x0a, 0x14 and
                     // 0x1b-0x27, fall through to this branch. The code is shown as two lowercase
                     // hex digits, so 0x2a becomes "code:0x2a".
-                    return Convert.ToString(' ') + String.Format("未定義エラー code:0x{0:x2}", errorcode);
+                    return " " + String.Format("未定義エラー code:0x{0:x2}", errorcode);
             }
         }
     }
