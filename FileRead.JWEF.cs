@@ -76,7 +76,7 @@ namespace TASK
                             trap.ba_data.err_ptr = BitConverter.ToInt16(a1, correction + 22);
                             // a1[31] adds 500 per step to the pointer. For example, 10 in the low
                             // field with a1[31] = 2 gives 1010.
-                            trap.ba_data.data_ptr = (int)(BitConverter.ToInt16(a1, correction + 25) + a1[31]*500);
+                            trap.ba_data.data_ptr = BitConverter.ToInt16(a1, correction + 25) + a1[31]*500;
                             trap.ba_data.total_fusion_times = BitConverter.ToUInt32(a1, correction + 17);
                             break;
 
@@ -192,7 +192,7 @@ namespace TASK
                         trap.ba_data.edata_cnt2 += 1;
 
                         //0-4バイトまで時刻データ BCDで来るから10進に直す。
-                        trap.er_data[i].datetime.year = (20).ToString() + funcs.BCDString(a2, 0, 1, 0);
+                        trap.er_data[i].datetime.year = "20" + funcs.BCDString(a2, 0, 1, 0);
                         trap.er_data[i].datetime.month = funcs.BCDString(a2, 1, 1, 0);
                         trap.er_data[i].datetime.day = funcs.BCDString(a2, 2, 1, 0);
                         trap.er_data[i].datetime.hour = funcs.BCDString(a2, 3, 1, 0);
@@ -227,11 +227,11 @@ namespace TASK
                             continue;
                         }
 
-                        WorkdataGAS word = new WorkdataGAS();
+                        WorkdataGAS work = new WorkdataGAS();
 
                         // Work decodes the dattype 3 layout for the models that set it; the
                         // result code is read again with this part's own JWEF table.
-                        trap = word.Work(trap, f1, i);
+                        trap = work.Work(trap, f1, i);
                         trap.fu_data[i].error_info = er_dist.ErrorDist(f1[54]);
 
                         int barcode_length = 0; //変更
@@ -384,7 +384,7 @@ namespace TASK
                 trap.ba_data.edata_cnt2 += 1;
 
                 //0-4バイトまで時刻データ BCDで来るから10進に直す。
-                trap.er_data[i].datetime.year = (20).ToString() + funcs.BCDString(a2, 0, 1, 0);
+                trap.er_data[i].datetime.year = "20" + funcs.BCDString(a2, 0, 1, 0);
                 trap.er_data[i].datetime.month = funcs.BCDString(a2, 1, 1, 0);
                 trap.er_data[i].datetime.day = funcs.BCDString(a2, 2, 1, 0);
                 trap.er_data[i].datetime.hour = funcs.BCDString(a2, 3, 1, 0);
@@ -540,7 +540,7 @@ namespace TASK
                 trap.ba_data.edata_cnt2 += 1;
 
                 //0-4バイトまで時刻データ BCDで来るから10進に直す。
-                trap.er_data[i].datetime.year = (20).ToString() + funcs.BCDString(a2, 0, 1, 0);
+                trap.er_data[i].datetime.year = "20" + funcs.BCDString(a2, 0, 1, 0);
                 trap.er_data[i].datetime.month = funcs.BCDString(a2, 1, 1, 0);
                 trap.er_data[i].datetime.day = funcs.BCDString(a2, 2, 1, 0);
                 trap.er_data[i].datetime.hour = funcs.BCDString(a2, 3, 1, 0);
@@ -566,8 +566,8 @@ namespace TASK
                     continue;
                 }
 
-                WorkdataMEF2 word = new WorkdataMEF2();
-                trap = word.work(trap, f1, i);
+                WorkdataMEF2 work = new WorkdataMEF2();
+                trap = work.work(trap, f1, i);
 
                 int barcode_length = 0;
                 switch (f1[39])

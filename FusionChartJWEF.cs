@@ -213,7 +213,7 @@ namespace TASK
 			//-1をしている
 			detail.Detail(int.Parse(listView1.SelectedItems[0].SubItems[0].Text) - 1);
 			detail.Show();
-			this.AddOwnedForm((Form)detail);
+			this.AddOwnedForm(detail);
 		}
 
 		private void textBox2_KeyDown(object sender, KeyEventArgs e)
@@ -324,9 +324,7 @@ namespace TASK
 							break;
 
 						case "作業日・時刻":
-							TrapData.FusionData.Datetime t;
-							t = new TrapData.FusionData.Datetime();
-							t = fusion[i].datetime;
+							TrapData.FusionData.Datetime t = fusion[i].datetime;
 							lvitem.SubItems.Add(t.year + "/" + t.month + "/" + t.day + " " + t.hour + ":" + t.minute);
 							break;
 						case "累積融着回数":
@@ -457,8 +455,7 @@ namespace TASK
 				detail.Location = new Point(this.Location.X + this.Width, this.Location.Y);
 
 			Option.fusiondetailopen = true;
-			Option.fusiondetailopen = true;
-			this.AddOwnedForm((Form)detail);
+			this.AddOwnedForm(detail);
 			//dから親にメッセージを送れるようにする
 			detail.TopLevel = true;
 		}
@@ -473,10 +470,10 @@ namespace TASK
 			float heightratio = 1, widthratio = 1;
 			//指定したページサイズより印刷イメージの方が縦に大きいなら、その差分を縮小率に設定
 			if (image.Height > e.MarginBounds.Height)
-				heightratio = (float)e.MarginBounds.Height / (float)image.Height;
+				heightratio = (float)e.MarginBounds.Height / image.Height;
 			//指定したページサイズより印刷イメージの方が横に大きいなら、その差分を縮小率に設定
 			if (image.Width > e.MarginBounds.Width)
-				widthratio = (float)e.MarginBounds.Width / (float)image.Width;
+				widthratio = (float)e.MarginBounds.Width / image.Width;
 			//縦、横用に算出した縮小率を比較し、よりイメージを縮小させる方を選択
 			if (heightratio >= widthratio)
 				printratio = widthratio;

@@ -145,14 +145,12 @@ namespace TASK
                     lisMnucheck.Add(checkedListBox_GPS.CheckedItems[i].ToString());
                 }
 
-                visible = new string[lisMnucheck.Count];
                 visible = lisMnucheck.ToArray();
             }
             else
             {
                 // visible is taken before the GPS checks are appended. Hidden GPS choices are
                 // stored but not shown.
-                visible = new string[lisMnucheck.Count];
                 visible = lisMnucheck.ToArray();
 
                 for (int i = 0; i < checkedListBox_GPS.CheckedItems.Count; i++)

@@ -40,7 +40,7 @@ namespace TASK
 
             if (ascending == false)
             {
-                return result = result * -1;
+                return result * -1;
             }
             else
             {

@@ -570,7 +570,7 @@ namespace TASK
             {
                 return;
             }
-            if ((serialopenflag))
+            if (serialopenflag)
             {
                 trap = new TrapData();
 

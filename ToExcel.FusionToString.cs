@@ -14,9 +14,7 @@ namespace TASK
 		/// </summary>
 		public string[,] FusionToString(TrapData.FusionData[] fusion, string[] header)
 		{
-			string[] excel_header;
-			string[] excel_num_header;
-			return this.FusionToString(fusion, header, out excel_num_header, out excel_header);
+			return FusionToString(fusion, header, out _, out _);
 		}
 
 		/// <summary>
@@ -38,8 +36,7 @@ namespace TASK
 			{
 				for (int j = 0; j < header.Length; j++)
 				{
-					string text = header[j];
-					switch (text)
+					switch (header[j])
 					{
 						case "No.":
 							// Stored numbers start at zero; the export shows them starting at one,
@@ -48,23 +45,11 @@ namespace TASK
 							break;
 						case "作業日・時刻":
 							{
-								TrapData.FusionData.Datetime datetime = default(TrapData.FusionData.Datetime);
-								datetime = fusion[i].datetime;
+								TrapData.FusionData.Datetime datetime = fusion[i].datetime;
 								// Month, day, hour and minute are not zero-padded, e.g. "2024/3/5
 								// 9:7", while the format pass assigns "yyyy/mm/dd hh:mm" to this
 								// column.
-								dest[i, j] = string.Concat(new string[]
-								{
-									datetime.year.ToString(),
-									"/",
-									datetime.month.ToString(),
-									"/",
-									datetime.day.ToString(),
-									" ",
-									datetime.hour.ToString(),
-									":",
-									datetime.minute.ToString()
-								});
+								dest[i, j] = datetime.year + "/" + datetime.month + "/" + datetime.day + " " + datetime.hour + ":" + datetime.minute;
 							}
 							break;
 						case "工事番号":
@@ -423,8 +408,7 @@ namespace TASK
 			// bottom.
 			for (int k = 0; k < header.Length; k++)
 			{
-				string text = header[k];
-				switch (text)
+				switch (header[k])
 				{
 					case "No.":
 					case "累積融着回数":

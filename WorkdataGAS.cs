@@ -14,7 +14,6 @@ namespace TASK
         /// </summary>
         public TrapData Work(TrapData trap, Byte[] binfusion, int e)
         {
-            int nret;
             //--------------------------------------------------
             //  メンバーのインスタンス化
             //--------------------------------------------------
@@ -31,10 +30,9 @@ namespace TASK
 
             //-----------施工時間とか---------------
 
-            nret = 20;//nret変数に２０を代入
             // The record stores only a two-digit year in BCD, so 20 is put in front: a byte of
             // 0x24 becomes "2024".
-            trap.fu_data[e].datetime.year = nret.ToString() + functions.BCDString(binfusion, 0, 1, 0);//20＋融着データの先頭バイトを文字列化して接続した値を代入
+            trap.fu_data[e].datetime.year = "20" + functions.BCDString(binfusion, 0, 1, 0);//20＋融着データの先頭バイトを文字列化して接続した値を代入
             trap.fu_data[e].datetime.month = functions.BCDString(binfusion, 1, 1, 0);//働きｔは上の説明とほとんど同じ
             trap.fu_data[e].datetime.day = functions.BCDString(binfusion, 2, 1, 0);
             trap.fu_data[e].datetime.hour = functions.BCDString(binfusion, 3, 1, 0);
@@ -67,12 +65,11 @@ namespace TASK
             //--------------------------------------------------
             //  バッテリーデータ種別ごとに条件分岐
             //--------------------------------------------------
-            nret = trap.ba_data.dattype;//nret変数にバッテリデータ種別代入
             // Only types 1 and 3 are decoded here; for any other type the ID, count, current, GPS
             // and debug fields are left as they were.
-            switch(nret)//nretで条件分岐
+            switch(trap.ba_data.dattype)//バッテリデータ種別で条件分岐
             {
-                case 1://nret＝１の時
+                case 1://dattype＝１の時
                     trap.fu_data[e].constID = functions.BCDString(binfusion, 5, 10, 0);//施工記録に工事IDを代入
                     // Fifteen BCD bytes give up to 30 digits, of which only the first 13 are kept;
                     // Substring throws if BCDString returns fewer than 13 characters.
@@ -111,8 +108,8 @@ namespace TASK
                     }
 
                     trap.fu_data[e].fusion_count = System.BitConverter.ToUInt32(binfusion, 32);//施工記録に融着回数を代入
-                    trap.fu_data[e].max_amp = (UInt16)System.BitConverter.ToUInt16(binfusion, 36);//施工記録に施工中最大熱線電流を代入
-                    trap.fu_data[e].min_amp = (UInt16)System.BitConverter.ToUInt16(binfusion, 38);//施工記録に施工中最小熱線電流を代入
+                    trap.fu_data[e].max_amp = System.BitConverter.ToUInt16(binfusion, 36);//施工記録に施工中最大熱線電流を代入
+                    trap.fu_data[e].min_amp = System.BitConverter.ToUInt16(binfusion, 38);//施工記録に施工中最小熱線電流を代入
 
                     // For type 3 the two barcodes share the buffer starting at 72: 0xAA at 72
                     // means neither was read, 0xAA at 91 means only the 13-byte TR-26 is there,
@@ -136,9 +133,9 @@ namespace TASK
                     // Coordinates are unsigned 32-bit integers in units of 1e-7 degree, so
                     // 356812345 becomes 35.6812345; the hemisphere letter is the ASCII byte just
                     // before each value, at 92 and 97.
-                    decimal libLatitude = (decimal)System.BitConverter.ToUInt32(binfusion, 93) / 10000000.0m;
+                    decimal libLatitude = System.BitConverter.ToUInt32(binfusion, 93) / 10000000.0m;
 
-                    decimal libLongitude = (decimal)System.BitConverter.ToUInt32(binfusion, 98) / 10000000.0m;
+                    decimal libLongitude = System.BitConverter.ToUInt32(binfusion, 98) / 10000000.0m;
 
                     // Only the latitude is tested, so a zero latitude marks both coordinates as
                     // not recorded even when the longitude is nonzero.

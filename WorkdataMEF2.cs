@@ -74,14 +74,14 @@ namespace TASK
             // twice.
             trap.ba_data.ddata_cnt2++;
 
-            trap.fu_data[e].datetime.year = (20).ToString() + cmethod.BCDString(binfusion, 0, 1, 0);
+            trap.fu_data[e].datetime.year = "20" + cmethod.BCDString(binfusion, 0, 1, 0);
             trap.fu_data[e].datetime.month = cmethod.BCDString(binfusion, 1, 1, 0);
             trap.fu_data[e].datetime.day = cmethod.BCDString(binfusion, 2, 1, 0);
             trap.fu_data[e].datetime.hour = cmethod.BCDString(binfusion, 3, 1, 0);
             trap.fu_data[e].datetime.minute = cmethod.BCDString(binfusion, 4, 1, 0);
             // Bytes 0 to 4 hold YYMMDDhhmm in BCD; adding 20×10^10 prefixes the century, e.g.
             // 2403151230 becomes 202403151230.
-            trap.fu_data[e].dateall = (ulong)(20 * Math.Pow(10, 10) + (double)cmethod.BCDlong(binfusion, 0, 5));
+            trap.fu_data[e].dateall = (ulong)(20 * Math.Pow(10, 10) + cmethod.BCDlong(binfusion, 0, 5));
 
             // The BCD text has two digits per byte, one more than the ID length, so the first
             // digit is dropped: 9 bytes give 18 digits and 17 are kept.
