@@ -304,7 +304,6 @@ namespace TASK
                 for (int i = 0; i < checkedListBox_GPS.CheckedItems.Count; ++i)
                     List.Add(checkedListBox_GPS.CheckedItems[i].ToString());
             }
-            visible = new string[List.Count];
             visible = List.ToArray();
             // The saved list also holds the fixed and confirmation headers. That is harmless,
             // because Item_preload only checks names that exist in a list box.
@@ -325,13 +324,10 @@ namespace TASK
             else
             {
                 ToExcel excel = new ToExcel();
-                string[,] str;
-                string[] tabnamet;
-                string[] tabname;
-                str = excel.FusionToString(csvfusion, visible, out tabnamet, out tabname);
+                string[,] cells = excel.FusionToString(csvfusion, visible, out string[] formats, out string[] header);
 
                 Excel_Ch.Change change = new Excel_Ch.Change();
-                change.Excel_Op(tabname, str, savefilename, tabnamet);
+                change.Excel_Op(header, cells, savefilename, formats);
 
                 Activate();
                 MessageBox.Show("エクセルファイルの作成に成功しました", "変換終了");
@@ -627,21 +623,21 @@ namespace TASK
             }
             else
             {
-                string exe;
+                string ext;
                 if (checkBox_Xlsx.Checked)
                 {
-                    exe = ".xlsx";
+                    ext = ".xlsx";
                 }
                 else
                 {
-                    exe = ".xls";
+                    ext = ".xls";
                 }
-                string newsave = Properties.Settings.Default.csv_folder + "\\" + trapname + exe;
+                string newsave = Properties.Settings.Default.csv_folder + "\\" + trapname + ext;
                 int no = 0;
                 while (System.IO.File.Exists(newsave))
                 {
                     no++;
-                    newsave = Properties.Settings.Default.csv_folder + "\\" + trapname + string.Format("-{0}", no) + exe;
+                    newsave = Properties.Settings.Default.csv_folder + "\\" + trapname + string.Format("-{0}", no) + ext;
                 }
                 savefilename = newsave;
             }

@@ -8,7 +8,7 @@ namespace TASK
 	public partial class ErrorChart : Form
 	{
 		private Bitmap image=null;
-		private float resio;
+		private float printratio;
 
 		/// <summary>
 		/// Static, so every ErrorChart instance shares the TrapData passed to the most recent
@@ -190,20 +190,20 @@ namespace TASK
 
 			if(ratioxl>ratioyl)
 			{
-				resio=ratioyl;
+				printratio=ratioyl;
 			}
 			else
 			{
-				resio=ratioxl;
+				printratio=ratioxl;
 			}
 
-			Bitmap i = new Bitmap((int)(image.Width*resio),(int)(image.Height*resio));
-			using (Graphics t = Graphics.FromImage((Image)i))
-				t.DrawImage((Image)image, 0, 0, image.Width*resio,image.Height*resio);		
+			Bitmap printimage = new Bitmap((int)(image.Width*printratio),(int)(image.Height*printratio));
+			using (Graphics g = Graphics.FromImage(printimage))
+				g.DrawImage(image, 0, 0, image.Width*printratio,image.Height*printratio);		
 
-			e.Graphics.DrawImage((Image)i, e.MarginBounds.X,e.MarginBounds.Y);
+			e.Graphics.DrawImage(printimage, e.MarginBounds.X,e.MarginBounds.Y);
 
-			i.Dispose();
+			printimage.Dispose();
 			// The screen capture is disposed after one page, so each print needs a fresh capture
 			// from Printscreen.
 			image.Dispose();

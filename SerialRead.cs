@@ -184,7 +184,7 @@ namespace TASK
 
                                     string device_name = System.Text.Encoding.ASCII.GetString(temp_rec.GetRange(0, 2).ToArray());
 
-                                    string sirialNumber = device_name + BCDString(temp_rec.ToArray(), 2, 2, 0);
+                                    string serialNumber = device_name + BCDString(temp_rec.ToArray(), 2, 2, 0);
 
                                     Functions function = new Functions();
 
@@ -209,7 +209,7 @@ namespace TASK
                                     serialPort1.DiscardInBuffer();
                                     serialPort1.DiscardOutBuffer();
 
-                                    label10.Text = sirialNumber + "受信中";
+                                    label10.Text = serialNumber + "受信中";
                                     label10.BackColor = Color.SkyBlue;
                                     temp_rec.Clear();
                                     step_count = 20;
@@ -292,7 +292,7 @@ namespace TASK
                             // serial at 3-4.
                             string model_code = System.Text.Encoding.ASCII.GetString(received_data.ToArray(), head + 1, 2);
 
-                            string sirial_number = model_code + BCDString(received_data.ToArray(), head + 3, 2, 0);
+                            string serial_number = model_code + BCDString(received_data.ToArray(), head + 3, 2, 0);
 
                             Functions functions = new Functions();
                             string model_target = functions.EfcName(model_code);
@@ -470,8 +470,7 @@ namespace TASK
 
                         case 90:
 
-                            DateTime dt = new DateTime();
-                            dt = DateTime.Now;
+                            DateTime dt = DateTime.Now;
 
                             string name_day = dt.ToString("yyyyMMdd");
 
@@ -523,20 +522,20 @@ namespace TASK
                                 }
                                 numberdecide = numberdecide.Remove(i1);
                             }
-                            string bblla = Properties.Settings.Default.dat_folder + "\\" + name_day + numberdecide;
-                            string aaaa = bblla + ".dat";
+                            string filebase = Properties.Settings.Default.dat_folder + "\\" + name_day + numberdecide;
+                            string datfile = filebase + ".dat";
                             int lopnum = 0x00;
                             // An existing file is never overwritten: -1, -2 and so on are appended
                             // until the name is free, e.g. 20240101SE1234-1.dat.
-                            while (File.Exists(aaaa))
+                            while (File.Exists(datfile))
                             {
                                 lopnum++;
-                                aaaa = bblla + string.Format("-{0}.dat", lopnum);
+                                datfile = filebase + string.Format("-{0}.dat", lopnum);
                             }
-                            Option.datfilename = aaaa;
+                            Option.datfilename = datfile;
                             try
                             {
-                                FileStream fs = new FileStream(aaaa, FileMode.Create, FileAccess.Write, FileShare.Read);
+                                FileStream fs = new FileStream(datfile, FileMode.Create, FileAccess.Write, FileShare.Read);
                                 BinaryWriter bw = new BinaryWriter(fs);
 
                                 fs.Seek(0, SeekOrigin.Begin);
@@ -548,20 +547,20 @@ namespace TASK
                                 // Bad serial bytes can make an unusable file name, so the data is
                                 // saved as temp.dat instead, again with a -n suffix.
                                 MessageBox.Show("ファイル名が決定できません。コントローラの管理情報が壊れている可能性があります。今回のデータは[temp.dat]というファイル名で保存されます", "エラー");
-                                bblla = Properties.Settings.Default.dat_folder + "\\temp";
-                                aaaa = Properties.Settings.Default.dat_folder + "\\temp.dat";
+                                filebase = Properties.Settings.Default.dat_folder + "\\temp";
+                                datfile = Properties.Settings.Default.dat_folder + "\\temp.dat";
                                 lopnum = 0x00;
 
-                                while (File.Exists(aaaa))
+                                while (File.Exists(datfile))
                                 {
                                     lopnum++;
-                                    aaaa = bblla + string.Format("-{0}.dat", lopnum);
+                                    datfile = filebase + string.Format("-{0}.dat", lopnum);
                                 }
-                                Option.datfilename = aaaa;
+                                Option.datfilename = datfile;
 
                                 try
                                 {
-                                    FileStream fs = new FileStream(aaaa, FileMode.Create, FileAccess.Write, FileShare.Read);
+                                    FileStream fs = new FileStream(datfile, FileMode.Create, FileAccess.Write, FileShare.Read);
                                     BinaryWriter bw = new BinaryWriter(fs);
 
                                     fs.Seek(0, SeekOrigin.Begin);
