@@ -55,7 +55,7 @@ namespace TASK
 				{ "制御", f.va_control },
 				{ "抵抗設定値", f.connector_resist },
 				{ "抵抗許容差", f.connector_resist_margin },
-				{ "抵抗変化率", f.connector_resist_retio },
+				{ "抵抗変化率", f.connector_resist_ratio },
 				{ "標準融着時間", f.connector_current_time },
 				{ "時間補正係数", f.connector_current_coefficient },
 				{ "抵抗測定値", string.Format("{0:0.00} Ω", f.resist / 100f) },

@@ -364,7 +364,7 @@ namespace TASK
 							lvitem.SubItems.Add(fusion[i].connector_resist_margin);
 							break;
 						case "抵抗変化率":
-							lvitem.SubItems.Add(fusion[i].connector_resist_retio);
+							lvitem.SubItems.Add(fusion[i].connector_resist_ratio);
 							break;
 						case "標準融着時間":
 							lvitem.SubItems.Add(fusion[i].connector_current_time);

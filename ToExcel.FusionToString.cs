@@ -123,7 +123,7 @@ namespace TASK
 							dest[i, j] = fusion[i].connector_resist_margin;
 							break;
 						case "抵抗変化率":
-							dest[i, j] = fusion[i].connector_resist_retio;
+							dest[i, j] = fusion[i].connector_resist_ratio;
 							break;
 						case "標準融着時間":
 							dest[i, j] = fusion[i].connector_current_time;

@@ -212,7 +212,7 @@ namespace TASK {
                                 wd[i, j] = fusion[i].connector_resist_margin;
                                 break;
                             case "抵抗変化率":
-                                wd[i, j] = fusion[i].connector_resist_retio;
+                                wd[i, j] = fusion[i].connector_resist_ratio;
                                 break;
                             case "標準融着時間":
                                 wd[i, j] = fusion[i].connector_current_time;

@@ -135,7 +135,7 @@ namespace TASK
             public string va_control;
             public string connector_resist;
             public string connector_resist_margin;
-            public string connector_resist_retio;
+            public string connector_resist_ratio;
             public string connector_current_time;
             public string connector_current_coefficient;
             public string tr26;
